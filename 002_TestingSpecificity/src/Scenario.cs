@@ -1,0 +1,22 @@
+using Xunit.Sdk;
+
+namespace Testing.Specificity
+{
+    public abstract class Scenario : ScenarioBase
+    {
+        internal MethodResult ExcecuteTestCommand(ITestCommand command)
+        {
+            try
+            {
+                BeforeEachObservation();
+                // Runs only if setup succeeds; a setup exception skips the observation but still
+                // triggers teardown.
+                return command.Execute(this);
+            }
+            finally
+            {
+                AfterEachObservation();
+            }
+        }
+    }
+}
