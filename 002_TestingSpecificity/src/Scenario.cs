@@ -2,7 +2,7 @@ using Xunit.Sdk;
 
 namespace Testing.Specificity
 {
-    public abstract class Scenario : ScenarioBase
+    public abstract partial class Scenario : ScenarioBase
     {
         internal MethodResult ExcecuteTestCommand(ITestCommand command)
         {
