@@ -29,7 +29,7 @@ namespace Testing.Specificity
             // Classes not deriving from Scenario run the inner command unchanged, with no hooks.
             var scenario = testClass as Scenario;
             if (scenario != null)
-                return scenario.ExcecuteTestCommand(innerCommand);
+                return scenario.ExecuteTestCommand(innerCommand);
             return innerCommand.Execute(testClass);
         }
 

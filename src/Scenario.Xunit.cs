@@ -4,7 +4,7 @@ namespace Testing.Specificity
 {
     public abstract partial class Scenario : ScenarioBase
     {
-        internal MethodResult ExcecuteTestCommand(ITestCommand command)
+        internal MethodResult ExecuteTestCommand(ITestCommand command)
         {
             try
             {
